@@ -309,9 +309,7 @@ public class RandomText : MonoBehaviour
         int r = rnd.Next(cards.Count);
         // The card is read but not removed, so it stays in the deck and can be drawn again
         // immediately. The same text can appear on consecutive presses.
-        string stringCard = cards[r];
-
         // Replaces the previous card's text, so only the most recent draw is ever shown.
-        text.text = stringCard;
+        text.text = cards[r];
     }
 }
